@@ -1,0 +1,5 @@
+public class CAScene
+{
+	public int sceneID;
+	public string adNetwork;
+}

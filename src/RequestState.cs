@@ -1,0 +1,7 @@
+public enum RequestState
+{
+	Idle,
+	Requesting,
+	Completed,
+	Failed
+}
