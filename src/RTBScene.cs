@@ -1,0 +1,35 @@
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+public class RTBScene
+{
+	public static string rtbURL = "http://127.0.0.1:5089/";
+	static readonly HttpClient client = new HttpClient();
+	RequestState[] states = new RequestState[2];
+	public event Action<RequestedAdType, int, CAScene, bool> onGetRTBInterstitialSuccess, onGetRTBRewardedVideoSuccess;
+	public event Action<RequestedAdType, int, bool> onGetRTBInterstitialFail, onGetRTBRewardedVideoFail;
+
+	public RequestState GetSceneState(RequestedAdType adType)
+	{
+		return states[(int)adType];
+	}
+
+	public async void getRTBAdNetwork(int sceneIndex, int sceneID, RequestedAdType adType, bool isFirstCall, bool userConsent)
+	{
+		states[(int)adType] = RequestState.Requesting;
+		// The caller subscribes to the events after this call returns.
+		await Task.Yield();
+		try
+		{
+			CAScene scene = new CAScene { sceneID = sceneID, adNetwork = await client.GetStringAsync(rtbURL + "?sceneID=" + sceneID + "&adType=" + adType + "&consent=" + userConsent) };
+			states[(int)adType] = RequestState.Completed;
+			(adType == RequestedAdType.InterstitialAd ? onGetRTBInterstitialSuccess : onGetRTBRewardedVideoSuccess)?.Invoke(adType, sceneIndex, scene, isFirstCall);
+		}
+		catch (HttpRequestException)
+		{
+			states[(int)adType] = RequestState.Failed;
+			(adType == RequestedAdType.InterstitialAd ? onGetRTBInterstitialFail : onGetRTBRewardedVideoFail)?.Invoke(adType, sceneIndex, isFirstCall);
+		}
+	}
+}
