@@ -4,7 +4,6 @@ using Nito.AsyncEx;
 
 RTBServer.Start(RTBScene.rtbURL);
 RTBManager manager = new RTBManager(2);
-// Run returns once every answer is handled.
 AsyncContext.Run(() =>
 {
 	manager.LoadAdNetworkFromAPI(0, 7, RequestedAdType.InterstitialAd, true, true);

@@ -1,5 +1,4 @@
 public class CAScene
 {
-	public int sceneID;
 	public string adNetwork;
 }

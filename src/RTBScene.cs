@@ -1,6 +1,5 @@
 using System;
 using System.Net.Http;
-using System.Threading.Tasks;
 
 public class RTBScene
 {
@@ -18,11 +17,9 @@ public class RTBScene
 	public async void getRTBAdNetwork(int sceneIndex, int sceneID, RequestedAdType adType, bool isFirstCall, bool userConsent)
 	{
 		states[(int)adType] = RequestState.Requesting;
-		// The caller subscribes to the events after this call returns.
-		await Task.Yield();
 		try
 		{
-			CAScene scene = new CAScene { sceneID = sceneID, adNetwork = await client.GetStringAsync(rtbURL + "?sceneID=" + sceneID + "&adType=" + adType + "&consent=" + userConsent) };
+			CAScene scene = new CAScene { adNetwork = await client.GetStringAsync(rtbURL + "?sceneID=" + sceneID + "&adType=" + adType + "&consent=" + userConsent) };
 			states[(int)adType] = RequestState.Completed;
 			(adType == RequestedAdType.InterstitialAd ? onGetRTBInterstitialSuccess : onGetRTBRewardedVideoSuccess)?.Invoke(adType, sceneIndex, scene, isFirstCall);
 		}
