@@ -35,7 +35,7 @@ public class RTBManager
                     scene.getRTBAdNetwork(sceneIndex, sceneID, requestedAdType, isFirstCall, userConsent);
 
                     //Success
-                    scene.onGetRTBInterstitialSuccess += delegate (RequestedAdType adtype, int index, CAScene NewScene, bool isFirstCallFromAPI)
+                    scene.onGetRTBInterstitialSuccess = delegate (RequestedAdType adtype, int index, CAScene NewScene, bool isFirstCallFromAPI)
                     {
                         CALogManager.Instance.Log("RTBNetworkResponseInterface OnFetchCompletedWithNewScene");
 
@@ -45,7 +45,7 @@ public class RTBManager
                     };
 
                     //Fail
-                    scene.onGetRTBInterstitialFail += ObveRia.Instance.UpdateSceneFaildForRTB;
+                    scene.onGetRTBInterstitialFail = ObveRia.Instance.UpdateSceneFaildForRTB;
                 }
 				else
                 {
@@ -53,7 +53,7 @@ public class RTBManager
                     // video.
                     scene.getRTBAdNetwork(sceneIndex, sceneID, requestedAdType, isFirstCall, userConsent);
                     //Success
-                    scene.onGetRTBRewardedVideoSuccess += delegate (RequestedAdType adtype, int index, CAScene NewScene, bool isFirstCallFromAPI)
+                    scene.onGetRTBRewardedVideoSuccess = delegate (RequestedAdType adtype, int index, CAScene NewScene, bool isFirstCallFromAPI)
                     {
                         CALogManager.Instance.Log("RTBNetworkResponseInterface OnFetchCompletedWithNewScene");
 
@@ -61,7 +61,7 @@ public class RTBManager
 
                     };
                     //Fail
-                    scene.onGetRTBRewardedVideoFail += ObveRia.Instance.UpdateSceneFaildForRTB;
+                    scene.onGetRTBRewardedVideoFail = ObveRia.Instance.UpdateSceneFaildForRTB;
                 }
 				break;
 		}

@@ -6,8 +6,8 @@ public class RTBScene
 	public static string rtbURL = "http://127.0.0.1:5089/";
 	static readonly HttpClient client = new HttpClient();
 	RequestState[] states = new RequestState[2];
-	public event Action<RequestedAdType, int, CAScene, bool> onGetRTBInterstitialSuccess, onGetRTBRewardedVideoSuccess;
-	public event Action<RequestedAdType, int, bool> onGetRTBInterstitialFail, onGetRTBRewardedVideoFail;
+	public Action<RequestedAdType, int, CAScene, bool> onGetRTBInterstitialSuccess, onGetRTBRewardedVideoSuccess;
+	public Action<RequestedAdType, int, bool> onGetRTBInterstitialFail, onGetRTBRewardedVideoFail;
 
 	public RequestState GetSceneState(RequestedAdType adType)
 	{
